@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class GameController : Singleton<GameController> {
+	public int rateUsLimitCount;
+}
