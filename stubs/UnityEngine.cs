@@ -19,9 +19,10 @@ namespace UnityEngine {
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
 			foreach (var behaviour in Active.OfType<MonoBehaviour>().ToArray()) {
-				if (!behaviour.started)
+				if (!behaviour.started) {
+					behaviour.started = true;
 					Call(behaviour, "Start");
-				behaviour.started = true;
+				}
 				Call(behaviour, "Update");
 			}
 		}
