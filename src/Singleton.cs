@@ -17,7 +17,7 @@ public class Singleton<T> : MonoBehaviour
     {
         get
         {
-            if (_instance == null)
+            if ((_instance as Object) == null)
             {
                 // Added lazily to the shared, persistent manager object.
                 _instance = SingletonManager.gameObject.AddComponent(typeof(T)) as T;
