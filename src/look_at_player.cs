@@ -13,9 +13,9 @@ public class look_at_player : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		Quaternion lookOnLook = Quaternion.LookRotation(player.position - transform.position);
+		Quaternion targetRotation = Quaternion.LookRotation(player.position - transform.position);
 		// Blends 10% of the remaining turn each frame, so turning speed depends on frame rate.
-		transform.rotation = Quaternion.Slerp(transform.rotation, lookOnLook, 0.1f);
+		transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, 0.1f);
 
 	}
 }
